@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using MessagePack;
 
-namespace Vanguard.Shared.Protocol
+namespace Vanguard.Shared.Protocol.Wire
 {
     /// <summary>
     /// Snapshot of one card as a player sees it. Base and current values are sent side by side so
@@ -45,6 +45,11 @@ namespace Vanguard.Shared.Protocol
         /// The initializer gives a fresh battle an empty guard list that can be appended to.
         /// </summary>
         [Key(8)] public List<CardView> GuardCards { get; set; } = new List<CardView>();
+    }
+
+    [MessagePackObject]
+    public class BattleOpenedView : IEventPayload {
+        [Key(0)] public BattleView Battle { get; set; }
     }
 
     [MessagePackObject]
@@ -106,6 +111,12 @@ namespace Vanguard.Shared.Protocol
     }
 
     [MessagePackObject]
+    public class CallRefusedView : IEventPayload {
+        [Key(0)] public int Player { get; set; }
+        [Key(1)] public string PrintingId { get; set; }
+    }
+
+    [MessagePackObject]
     public class CardRevealedView : IEventPayload {
         [Key(0)] public int Player { get; set; }
         [Key(1)] public string PrintingId { get; set; }
@@ -140,6 +151,12 @@ namespace Vanguard.Shared.Protocol
 
     [MessagePackObject]
     public class IndirectDamageView : IEventPayload {
+        [Key(0)] public int Player { get; set; }
+        [Key(1)] public int Amount { get; set; }
+    }
+
+    [MessagePackObject]
+    public class DamageView : IEventPayload {
         [Key(0)] public int Player { get; set; }
         [Key(1)] public int Amount { get; set; }
     }

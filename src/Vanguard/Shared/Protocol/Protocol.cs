@@ -1,6 +1,6 @@
 using Vanguard.Shared;
 
-namespace Vanguard.Shared.Protocol
+namespace Vanguard.Shared.Protocol.Legacy
 {
     /// <summary>
     /// Enum values travel as their integer, so existing numbers must stay fixed; appending a new
@@ -29,7 +29,7 @@ namespace Vanguard.Shared.Protocol
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class InterceptIntent : global::Vanguard.Shared.Protocol.ClientMessage {
+    public partial class InterceptIntent : global::Vanguard.Shared.Protocol.Legacy.ClientMessage {
         /// <summary>
         /// Union tags 0-9 on ClientMessage and 0-7 on EventView name the concrete type on the wire,
         /// so an existing tag must never be renumbered or reused; new message types take a fresh
@@ -40,7 +40,7 @@ namespace Vanguard.Shared.Protocol
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class GuardIntent : global::Vanguard.Shared.Protocol.ClientMessage {
+    public partial class GuardIntent : global::Vanguard.Shared.Protocol.Legacy.ClientMessage {
         /// <summary>
         /// MessagePack writes a null string as nil, so an unset printing id still round-trips as
         /// null rather than an empty string.
@@ -52,7 +52,7 @@ namespace Vanguard.Shared.Protocol
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class ClientPing : global::Vanguard.Shared.Protocol.ClientMessage {
+    public partial class ClientPing : global::Vanguard.Shared.Protocol.Legacy.ClientMessage {
         /// <summary>
         /// The nonce lets a reply be matched to its ping; ClientPong carries only the nonce back,
         /// with no timestamp.
@@ -64,13 +64,13 @@ namespace Vanguard.Shared.Protocol
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class ClientPong : global::Vanguard.Shared.Protocol.ClientMessage {
+    public partial class ClientPong : global::Vanguard.Shared.Protocol.Legacy.ClientMessage {
         [global::MessagePack.Key(0)]
         public long Nonce { get; set; }
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class ClientResync : global::Vanguard.Shared.Protocol.ClientMessage {
+    public partial class ClientResync : global::Vanguard.Shared.Protocol.Legacy.ClientMessage {
         /// <summary>
         /// FromSeq refers to the same sequence numbers carried in EventEnvelope.Seq.
         /// </summary>
@@ -81,23 +81,23 @@ namespace Vanguard.Shared.Protocol
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class EnterBattleIntent : global::Vanguard.Shared.Protocol.ClientMessage {
+    public partial class EnterBattleIntent : global::Vanguard.Shared.Protocol.Legacy.ClientMessage {
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class FinishMulliganIntent : global::Vanguard.Shared.Protocol.ClientMessage {
+    public partial class FinishMulliganIntent : global::Vanguard.Shared.Protocol.Legacy.ClientMessage {
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class EndTurnIntent : global::Vanguard.Shared.Protocol.ClientMessage {
+    public partial class EndTurnIntent : global::Vanguard.Shared.Protocol.Legacy.ClientMessage {
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class ConcedeIntent : global::Vanguard.Shared.Protocol.ClientMessage {
+    public partial class ConcedeIntent : global::Vanguard.Shared.Protocol.Legacy.ClientMessage {
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class ClientLeave : global::Vanguard.Shared.Protocol.ClientMessage {
+    public partial class ClientLeave : global::Vanguard.Shared.Protocol.Legacy.ClientMessage {
         /// <summary>
         /// Reason may be null when the client leaves without giving one, since nothing here
         /// requires a value.
@@ -119,7 +119,7 @@ namespace Vanguard.Shared.Protocol
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class InterceptedView : global::Vanguard.Shared.Protocol.EventView {
+    public partial class InterceptedView : global::Vanguard.Shared.Protocol.Legacy.EventView {
         /// <summary>
         /// Keyed fields serialize as an array by index, so a field's key is its position on the
         /// wire; renaming a property is harmless, but changing or reusing a key breaks peers built
@@ -134,7 +134,7 @@ namespace Vanguard.Shared.Protocol
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class InterceptorRetiredView : global::Vanguard.Shared.Protocol.EventView {
+    public partial class InterceptorRetiredView : global::Vanguard.Shared.Protocol.Legacy.EventView {
         [global::MessagePack.Key(0)]
         public int Player { get; set; }
         [global::MessagePack.Key(1)]
@@ -142,17 +142,17 @@ namespace Vanguard.Shared.Protocol
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class DriveCheckedView : global::Vanguard.Shared.Protocol.EventView {
+    public partial class DriveCheckedView : global::Vanguard.Shared.Protocol.Legacy.EventView {
         [global::MessagePack.Key(0)]
         public int Player { get; set; }
         [global::MessagePack.Key(1)]
         public string PrintingId { get; set; }
         [global::MessagePack.Key(2)]
-        public global::Vanguard.Shared.Protocol.TriggerKind Trigger { get; set; }
+        public global::Vanguard.Shared.Protocol.Legacy.TriggerKind Trigger { get; set; }
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class GuardAddedView : global::Vanguard.Shared.Protocol.EventView {
+    public partial class GuardAddedView : global::Vanguard.Shared.Protocol.Legacy.EventView {
         [global::MessagePack.Key(0)]
         public int Player { get; set; }
         [global::MessagePack.Key(1)]
@@ -162,7 +162,7 @@ namespace Vanguard.Shared.Protocol
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class DamageTakenView : global::Vanguard.Shared.Protocol.EventView {
+    public partial class DamageTakenView : global::Vanguard.Shared.Protocol.Legacy.EventView {
         [global::MessagePack.Key(0)]
         public int Player { get; set; }
         [global::MessagePack.Key(1)]
@@ -172,19 +172,19 @@ namespace Vanguard.Shared.Protocol
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class HealedView : global::Vanguard.Shared.Protocol.EventView {
+    public partial class HealedView : global::Vanguard.Shared.Protocol.Legacy.EventView {
         [global::MessagePack.Key(0)]
         public int Player { get; set; }
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class GameFinishedView : global::Vanguard.Shared.Protocol.EventView {
+    public partial class GameFinishedView : global::Vanguard.Shared.Protocol.Legacy.EventView {
         [global::MessagePack.Key(0)]
         public int Winner { get; set; }
     }
 
     [global::MessagePack.MessagePackObject]
-    public partial class GameStartedView : global::Vanguard.Shared.Protocol.EventView {
+    public partial class GameStartedView : global::Vanguard.Shared.Protocol.Legacy.EventView {
         [global::MessagePack.Key(0)]
         public int FirstPlayer { get; set; }
     }
@@ -201,7 +201,7 @@ namespace Vanguard.Shared.Protocol
         /// view type from its tag.
         /// </summary>
         [global::MessagePack.Key(1)]
-        public global::Vanguard.Shared.Protocol.EventView Event { get; set; }
+        public global::Vanguard.Shared.Protocol.Legacy.EventView Event { get; set; }
     }
 
     // Wire shape:

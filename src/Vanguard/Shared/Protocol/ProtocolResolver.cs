@@ -10,7 +10,7 @@ namespace Vanguard.Shared.Protocol
     /// </summary>
     public static class ProtocolResolver
     {
-        // Composite: сначала интернирование строк, затем стандартный резолвер.
+        // Composite: сначала интернирование строк, затем сгенерированный резолвер, затем стандартный.
         public static readonly IFormatterResolver Instance = CompositeResolver.Create(
             new IMessagePackFormatter[]
             {
@@ -18,6 +18,7 @@ namespace Vanguard.Shared.Protocol
             },
             new IFormatterResolver[]
             {
+                GeneratedMessagePackResolver.Instance, // сгенерированные форматтеры
                 StandardResolver.Instance      // Key-теги, union через UnionAttribute
             });
     }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using MessagePack;
 
-namespace Vanguard.Shared.Protocol
+namespace Vanguard.Shared.Protocol.Wire
 {
     /// <summary>
     /// Union tags are written on the wire in place of the type name, so each number must stay bound
