@@ -14,7 +14,6 @@
 #pragma warning disable CS1591
 #pragma warning disable SA1312 // Variable names should begin with lower-case letter
 #pragma warning disable SA1649 // File name should match first type name
-#pragma warning disable SA1649 // File name should match first type name
 
 namespace MessagePack {
     internal partial class GeneratedMessagePackResolver : global::MessagePack.IFormatterResolver {

@@ -1,5 +1,3 @@
-using Vanguard.Shared;
-
 namespace Vanguard.Shared.Protocol.Legacy
 {
     /// <summary>
